@@ -1,0 +1,23 @@
+using System.Windows.Forms;
+
+namespace SourceGrid2.Cells.Real
+{
+    /// <summary>
+    /// Shows the line index (cell.Row) as value of the row header
+    /// </summary>
+    public class RowHeaderIndex : SourceGrid2.Cells.Real.RowHeader
+    {
+        /// <summary>
+        /// Return the cell text using the row as zero based index number
+        /// </summary>
+        public override string DisplayText
+        {
+            get
+            {
+                // The row header presumably sits at row 0 below a header row, so row 1 shows "0".
+                // The header row itself would show "-1".
+                return (Row - 1).ToString();
+            }
+        }
+    }
+}
