@@ -62,11 +62,11 @@ public class GridTests
 	}
 
 	[Fact]
-	public void RowHeaderIndexShowsRowLessOne()
+	public void RowHeaderIndexShowsItsRow()
 	{
 		Grid grid = new Grid(4, 1);
 		grid[3, 0] = new RowHeaderIndex();
-		Assert.Equal("2", grid[3, 0].DisplayText);
+		Assert.Equal("3", grid[3, 0].DisplayText);
 	}
 
 	[Fact]
@@ -104,6 +104,6 @@ public class GridTests
 	{
 		Form form = Program.CreateForm();
 		Grid grid = (Grid)form.Controls[0];
-		Assert.Equal("0User 1*******True", grid[1, 0].DisplayText + grid[1, 1].DisplayText + grid[1, 2].DisplayText + grid[1, 3].DisplayText);
+		Assert.Equal("1User 1*******True", grid[1, 0].DisplayText + grid[1, 1].DisplayText + grid[1, 2].DisplayText + grid[1, 3].DisplayText);
 	}
 }

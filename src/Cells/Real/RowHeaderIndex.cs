@@ -14,9 +14,7 @@ namespace SourceGrid2.Cells.Real
         {
             get
             {
-                // The row header presumably sits at row 0 below a header row, so row 1 shows "0".
-                // The header row itself would show "-1".
-                return (Row - 1).ToString();
+                return Row.ToString();
             }
         }
     }
