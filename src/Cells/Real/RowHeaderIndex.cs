@@ -5,7 +5,7 @@ namespace SourceGrid2.Cells.Real
     /// <summary>
     /// Shows the line index (cell.Row) as value of the row header
     /// </summary>
-    public class RowHeaderIndex : SourceGrid2.Cells.Real.RowHeader
+    public class RowHeaderIndex : RowHeader
     {
         /// <summary>
         /// Return the cell text using the row as zero based index number
