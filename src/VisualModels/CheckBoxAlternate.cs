@@ -21,7 +21,7 @@ namespace SourceGrid2.VisualModels
         /// </summary>
         Color m_BackColor2 = Color.Gray;
         /// <summary>
-        /// <see cref="Common()"/>
+        /// <see cref="Common(bool)"/>
         /// </summary>
         /// <param name="p_bReadOnly"></param>
         public CheckBoxAlternate(bool p_bReadOnly) : base(p_bReadOnly)
